@@ -1,8 +1,8 @@
-/* Stand-in for Windows' user32.dll: GetKeyState read from the X keyboard. */
+/* Stand-in for Windows' user32.dll: GetAsyncKeyState read from the X keyboard. */
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
 
-short GetKeyState(int key)
+short GetAsyncKeyState(int key)
 {
     static Display *display;
     char keys[32];

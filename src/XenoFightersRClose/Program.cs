@@ -9,7 +9,7 @@ namespace XenoFightersRClose
     class Program
     {
         [DllImport("user32.dll")]
-        static extern short GetKeyState(Keys nVirtKey);
+        static extern short GetAsyncKeyState(Keys nVirtKey);
 
         static void Main(string[] args)
         {
@@ -22,7 +22,7 @@ namespace XenoFightersRClose
             bool seguir = true;
             while (seguir)
             {
-                switch (GetKeyState(Keys.Escape))
+                switch (GetAsyncKeyState(Keys.Escape))
                 {
                     case 0:
                     case 1:
