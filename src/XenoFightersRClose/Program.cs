@@ -30,7 +30,7 @@ namespace XenoFightersRClose
                     default:
                         try
                         {
-                            Process.GetProcesses().ToList().Where(it => it.MainWindowTitle.Equals(args[0])).First().Kill();
+                            Process.GetProcesses().Where(it => it.MainWindowTitle.Equals(args[0])).First().Kill();
                             seguir = false;
                             break;
                         }
